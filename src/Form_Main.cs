@@ -314,6 +314,7 @@ namespace AutoShutDown2012
         #region 公用关机方法
 
 
+        public delegate void DoTask();
         public void ExecuteTask()
         {
             // Each branch compares against the exact item text loaded into cbb_operate. Renaming
