@@ -358,7 +358,7 @@ namespace AutoShutDown2012
         private void DisableTask()
         {
             RegistryKey currentUser = Microsoft.Win32.Registry.CurrentUser;
-            RegistryKey registryKey = currentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Policies\System", true);
+            RegistryKey registryKey = currentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Policies\System");
             // A value of 1 under the current user's Policies\System key blocks the task manager,
             // and 0 restores it. The string is stored as a DWORD number.
             registryKey.SetValue("DisableTaskmgr", "00000001", RegistryValueKind.DWord);
@@ -370,7 +370,7 @@ namespace AutoShutDown2012
         private void EnableTask()
         {
             RegistryKey currentUser = Microsoft.Win32.Registry.CurrentUser;
-            RegistryKey registryKey = currentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Policies\System", true);
+            RegistryKey registryKey = currentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Policies\System");
             registryKey.SetValue("DisableTaskmgr", "00000000", RegistryValueKind.DWord);
         }
 
@@ -380,7 +380,7 @@ namespace AutoShutDown2012
         private void DisableReg()
         {
             RegistryKey currentUser = Microsoft.Win32.Registry.CurrentUser;
-            RegistryKey registryKey = currentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Policies\System", true);
+            RegistryKey registryKey = currentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Policies\System");
             // This works like DisableTask, but for the registry editor, using
             // DisableRegistryTools.
             registryKey.SetValue("DisableRegistryTools", "00000001", RegistryValueKind.DWord);
@@ -392,7 +392,7 @@ namespace AutoShutDown2012
         private void EnableReg()
         {
             RegistryKey currentUser = Microsoft.Win32.Registry.CurrentUser;
-            RegistryKey registryKey = currentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Policies\System", true);
+            RegistryKey registryKey = currentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Policies\System");
             registryKey.SetValue("DisableRegistryTools", "00000000", RegistryValueKind.DWord);
         }
 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using NUnit.Framework;
 
 namespace AutoShutDown2012.Tests
@@ -12,6 +13,7 @@ namespace AutoShutDown2012.Tests
     public class Form_MainTests
     {
         const string Locked = "系统已被锁定，操作中止！";
+        const string Policies = @"Software\Microsoft\Windows\CurrentVersion\Policies\System";
         Form_Main form;
         string log;
 
@@ -184,6 +186,102 @@ namespace AutoShutDown2012.Tests
             Call("timer_30alert_Tick", EventArgs.Empty);
             Assert.AreEqual("离关机还有30秒", Get<NotifyIcon>("notifybar").BalloonTipText);
             Assert.IsFalse(timer.Enabled);
+        }
+
+        object Policy(string name)
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(Policies))
+                return key.GetValue(name);
+        }
+
+        [Test]
+        public void Switches_BlockAndRestoreEvenWithoutThePolicyKey()
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(Policies, false);
+            Get<CheckBox>("ckb_killtask").Checked = true;
+            Assert.AreEqual(1, Policy("DisableTaskmgr"));
+            Get<CheckBox>("ckb_killtask").Checked = false;
+            Assert.AreEqual(0, Policy("DisableTaskmgr"));
+            Registry.CurrentUser.DeleteSubKeyTree(Policies, false);
+            Get<CheckBox>("ckb_killreg").Checked = true;
+            Assert.AreEqual(1, Policy("DisableRegistryTools"));
+            Get<CheckBox>("ckb_killreg").Checked = false;
+            Assert.AreEqual(0, Policy("DisableRegistryTools"));
+        }
+
+        [Test]
+        public void Switches_RefuseWhileLocked()
+        {
+            Get<CheckBox>("ckb_killtask").Checked = true;
+            Get<CheckBox>("ckb_killtask").Checked = false;
+            Get<TextBox>("txb_setpass").Text = "pw";
+            Get<Button>("btn_setpass").PerformClick();
+            Assert.AreEqual(Locked, Dialog(() => Get<CheckBox>("ckb_killtask").Checked = true));
+            Assert.AreEqual(0, Policy("DisableTaskmgr"));
+        }
+
+        [Test]
+        public void PasswordLock_RefusesEmptyAndWrongPasswordsAndLockedActions()
+        {
+            Assert.AreEqual("密码不能为空！", Dialog(() => Get<Button>("btn_setpass").PerformClick()));
+            Get<TextBox>("txb_setpass").Text = "pw";
+            Get<Button>("btn_setpass").PerformClick();
+            Assert.AreEqual("系统已锁！！", Get<Label>("lbl_statetext").Text);
+            Assert.IsFalse(Get<TextBox>("txb_setpass").Enabled || Get<Button>("btn_setpass").Enabled);
+
+            Target(DateTime.Now.AddMinutes(5));
+            Assert.AreEqual(Locked, Dialog(() => Get<Button>("btn_start").PerformClick()));
+            Assert.IsNull(Get<Thread>("thread"));
+            Assert.AreEqual(Locked, Dialog(() => Get<Button>("btn_abort").PerformClick()));
+            Assert.AreEqual(Locked, Dialog(() => Get<ToolStripMenuItem>("退出软件ToolStripMenuItem").PerformClick()));
+            Assert.IsFalse(form.IsDisposed);
+
+            Get<TextBox>("txb_unlockpass").Text = "PW";
+            Assert.AreEqual("解锁密码错误！请重试！", Dialog(() => Get<Button>("btn_unlock").PerformClick()));
+            Assert.AreEqual("系统已锁！！", Get<Label>("lbl_statetext").Text);
+            Get<TextBox>("txb_unlockpass").Text = "pw";
+            Assert.AreEqual("系统已解锁", Dialog(() => Get<Button>("btn_unlock").PerformClick()));
+            Assert.IsTrue(Get<Button>("btn_setpass").Enabled);
+            Assert.AreEqual("", Get<Label>("lbl_statetext").Text);
+        }
+
+        [Test]
+        public void Close_HidesTheWindowUntilTheTrayShowsIt()
+        {
+            Call("panel_close_MouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Assert.IsFalse(form.Visible);
+            Assert.AreEqual("主窗体已经隐藏，程序后台继续执行！", Get<NotifyIcon>("notifybar").BalloonTipText);
+            Get<ToolStripMenuItem>("显示主窗口ToolStripMenuItem").PerformClick();
+            Assert.IsTrue(form.Visible);
+
+            var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            Call("Form_Main_FormClosing", closing);
+            Assert.IsTrue(closing.Cancel);
+            Assert.IsFalse(form.Visible);
+            Call("notifybar_DoubleClick", EventArgs.Empty);
+            Assert.IsTrue(form.Visible);
+        }
+
+        [Test]
+        public void TitleBar_MinimisesSwapsImagesAndMovesThroughWindows()
+        {
+            var click = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+            Panel min = Get<Panel>("panel_min"), close = Get<Panel>("panel_close");
+            Call("panel_min_MouseHover", EventArgs.Empty);
+            Call("panel_close_MouseHover", EventArgs.Empty);
+            var hovered = new[] { min.BackgroundImage, close.BackgroundImage };
+            Call("panel_min_MouseLeave", EventArgs.Empty);
+            Call("panel_close_MouseLeave", EventArgs.Empty);
+            Assert.AreNotSame(hovered[0], min.BackgroundImage);
+            Assert.AreNotSame(hovered[1], close.BackgroundImage);
+            Assert.AreEqual(new System.Drawing.Size(31, 16), hovered[1].Size);
+
+            Call("panel_top_MouseDown", click);
+            Assert.AreEqual(new[] { "ReleaseCapture", "SendMessage " + form.Handle.ToInt32() + " 274 61458 0" }, Calls());
+
+            Call("panel_min_MouseClick", click);
+            // No window manager runs under Xvfb to iconify the window, so the state asked of Mono's form is read.
+            Assert.AreEqual(FormWindowState.Minimized, typeof(Form).GetField("window_state", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
         }
     }
 }
