@@ -93,21 +93,25 @@ namespace AutoShutDown2012
         }
         private void panel_min_MouseHover(object sender, EventArgs e)
         {
+            panel_min.BackgroundImage.Dispose();
             panel_min.BackgroundImage = GetResImg("AutoShutDown2012.Resources.min_h.png");
         }
 
         private void panel_min_MouseLeave(object sender, EventArgs e)
         {
+            panel_min.BackgroundImage.Dispose();
             panel_min.BackgroundImage = GetResImg("AutoShutDown2012.Resources.min.png");
         }
 
         private void panel_close_MouseHover(object sender, EventArgs e)
         {
+            panel_close.BackgroundImage.Dispose();
             panel_close.BackgroundImage = GetResImg("AutoShutDown2012.Resources.close_h.png");
         }
 
         private void panel_close_MouseLeave(object sender, EventArgs e)
         {
+            panel_close.BackgroundImage.Dispose();
             panel_close.BackgroundImage = GetResImg("AutoShutDown2012.Resources.close.png");
         }
         #endregion
@@ -192,7 +196,7 @@ namespace AutoShutDown2012
         private int GetSetHour()
         {
             // The combo boxes are editable, so the text may be typed. Convert.ToInt32 throws on
-            // text that is not a number.
+            // text that is not a number, and btn_start_Click refuses it.
             return Convert.ToInt32(cbb_hour.Text);
         }
 
@@ -335,20 +339,22 @@ namespace AutoShutDown2012
 
         private void CreateAboutReg()
         {
-            object value1 = Microsoft.Win32.Registry.GetValue(@"Software\Microsoft\Windows\CurrentVersion\Policies\System", "DisableTaskmgr", null);
+            object value1 = Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Policies\System", "DisableTaskmgr", null);
             if (value1 == null)
             {
                 RegistryKey currentUser = Microsoft.Win32.Registry.CurrentUser;
-                RegistryKey registryKey = currentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Policies\System", true);
+                RegistryKey registryKey = currentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Policies\System");
                 registryKey.SetValue("DisableTaskmgr", "00000000", RegistryValueKind.DWord);
+                registryKey.Close();
             }
 
-            object value2 = Microsoft.Win32.Registry.GetValue(@"Software\Microsoft\Windows\CurrentVersion\Policies\System", "DisableRegistryTools", null);
-            if (value1 == null)
+            object value2 = Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Policies\System", "DisableRegistryTools", null);
+            if (value2 == null)
             {
                 RegistryKey currentUser = Microsoft.Win32.Registry.CurrentUser;
-                RegistryKey registryKey = currentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Policies\System", true);
+                RegistryKey registryKey = currentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Policies\System");
                 registryKey.SetValue("DisableRegistryTools", "00000000", RegistryValueKind.DWord);
+                registryKey.Close();
             }
         }
 
@@ -362,6 +368,7 @@ namespace AutoShutDown2012
             // A value of 1 under the current user's Policies\System key blocks the task manager,
             // and 0 restores it. The string is stored as a DWORD number.
             registryKey.SetValue("DisableTaskmgr", "00000001", RegistryValueKind.DWord);
+            registryKey.Close();
         }
 
         /// <summary>
@@ -372,6 +379,7 @@ namespace AutoShutDown2012
             RegistryKey currentUser = Microsoft.Win32.Registry.CurrentUser;
             RegistryKey registryKey = currentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Policies\System");
             registryKey.SetValue("DisableTaskmgr", "00000000", RegistryValueKind.DWord);
+            registryKey.Close();
         }
 
         /// <summary>
@@ -384,6 +392,7 @@ namespace AutoShutDown2012
             // This works like DisableTask, but for the registry editor, using
             // DisableRegistryTools.
             registryKey.SetValue("DisableRegistryTools", "00000001", RegistryValueKind.DWord);
+            registryKey.Close();
         }
 
         /// <summary>
@@ -394,6 +403,7 @@ namespace AutoShutDown2012
             RegistryKey currentUser = Microsoft.Win32.Registry.CurrentUser;
             RegistryKey registryKey = currentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Policies\System");
             registryKey.SetValue("DisableRegistryTools", "00000000", RegistryValueKind.DWord);
+            registryKey.Close();
         }
 
         #endregion
@@ -439,10 +449,6 @@ namespace AutoShutDown2012
                 return;
             }
 
-            timer_30alert.Start();
-            ckb_killreg.Enabled = false;
-            ckb_killtask.Enabled = false;
-
             int set_year;                            //获取设置过的年
             int set_month;                           //获取设置过的月
             int set_day;                             //获取设置过的天
@@ -459,13 +465,21 @@ namespace AutoShutDown2012
             set_month = dtp_date.Value.Month;
             set_day = dtp_date.Value.Day;
 
-            set_hour = GetSetHour();
-            set_min = GetSetMin();
-            set_sec = GetSetSec();
+            try
+            {
+                set_hour = GetSetHour();
+                set_min = GetSetMin();
+                set_sec = GetSetSec();
 
-            // The target time is the date from the picker combined with the chosen time of day.
-            // Values out of range, such as hour 24, make this constructor throw.
-            closetime = new DateTime(set_year, set_month, set_day, set_hour, set_min, set_sec);
+                // The target time is the date from the picker combined with the chosen time of day.
+                // Typed text that is no number, or out of range such as hour 24, is refused here.
+                closetime = new DateTime(set_year, set_month, set_day, set_hour, set_min, set_sec);
+            }
+            catch
+            {
+                MessageBox.Show("时间设置有误！请重新设置！", "系统提示");
+                return;
+            }
             thetime = DateTime.Now;
             span = closetime - thetime;
 
@@ -480,6 +494,9 @@ namespace AutoShutDown2012
 
                 //禁用相关控件
                 DisableTimeSet();
+                timer_30alert.Start();
+                ckb_killreg.Enabled = false;
+                ckb_killtask.Enabled = false;
 
                 // The countdown sleeps on this worker thread so the UI stays responsive. The
                 // fields hour, minute and second are shared with timer_30alert_Tick, which runs on

@@ -138,6 +138,10 @@ namespace AutoShutDown2012.Tests
             Assert.AreEqual("Sorry！软件不支持穿越功能！关机时间应大于当前时间！", Dialog(() => Get<Button>("btn_start").PerformClick()));
             Assert.IsNull(Get<Thread>("thread"));
             Assert.AreEqual("No Mission", Get<Label>("label_countdown").Text);
+
+            Get<ComboBox>("cbb_hour").Text = "ab";
+            Assert.AreEqual("时间设置有误！请重新设置！", Dialog(() => Get<Button>("btn_start").PerformClick()));
+            Assert.IsNull(Get<Thread>("thread"));
         }
 
         [Test]
@@ -270,11 +274,11 @@ namespace AutoShutDown2012.Tests
             Call("panel_min_MouseHover", EventArgs.Empty);
             Call("panel_close_MouseHover", EventArgs.Empty);
             var hovered = new[] { min.BackgroundImage, close.BackgroundImage };
+            Assert.AreEqual(new System.Drawing.Size(31, 16), hovered[1].Size);
             Call("panel_min_MouseLeave", EventArgs.Empty);
             Call("panel_close_MouseLeave", EventArgs.Empty);
             Assert.AreNotSame(hovered[0], min.BackgroundImage);
             Assert.AreNotSame(hovered[1], close.BackgroundImage);
-            Assert.AreEqual(new System.Drawing.Size(31, 16), hovered[1].Size);
 
             Call("panel_top_MouseDown", click);
             Assert.AreEqual(new[] { "ReleaseCapture", "SendMessage " + form.Handle.ToInt32() + " 274 61458 0" }, Calls());
