@@ -130,8 +130,7 @@ namespace AutoShutDown2012
             Assembly assembly = Assembly.GetExecutingAssembly();
             // The name must be the full manifest name of an embedded resource, which includes the
             // namespace prefix.
-            Bitmap bmp1 = new Bitmap(assembly.GetManifestResourceStream(resourceName));
-            return bmp1;
+            return new Bitmap(assembly.GetManifestResourceStream(resourceName));
         }
 
         /// <summary>
@@ -162,9 +161,7 @@ namespace AutoShutDown2012
         /// <returns></returns>
         private int GetCurrHour()
         {
-            DateTime localtime;
-            localtime = DateTime.Now;
-            return localtime.Hour;
+            return DateTime.Now.Hour;
         }
 
         /// <summary>
@@ -173,9 +170,7 @@ namespace AutoShutDown2012
         /// <returns></returns>
         private int GetCurrMin()
         {
-            DateTime localtime;
-            localtime = DateTime.Now;
-            return localtime.Minute;
+            return DateTime.Now.Minute;
         }
 
         /// <summary>
@@ -184,9 +179,7 @@ namespace AutoShutDown2012
         /// <returns></returns>
         private int GetCurrSec()
         {
-            DateTime localtime;
-            localtime = DateTime.Now;
-            return localtime.Second;
+            return DateTime.Now.Second;
         }
 
         /// <summary>
@@ -253,12 +246,10 @@ namespace AutoShutDown2012
         /// <returns></returns>
         private string DateDiff(DateTime dt1, DateTime dt2)
         {
-            string dateDiff = null;
             TimeSpan ts1 = new TimeSpan(dt1.Ticks);
             TimeSpan ts2 = new TimeSpan(dt2.Ticks);
             TimeSpan ts = ts1.Subtract(ts2).Duration();
-            dateDiff = ts.Days.ToString();
-            return dateDiff;
+            return ts.Days.ToString();
         }
 
         /// <summary>
